@@ -4,7 +4,7 @@ using TeldaTia.ObviRen;
 
 namespace TeldaTia
 {
-    public class ObviRen
+    public class ObviRenWebApi
     {                               
         /// <summary>
         /// A process-wide cap on reauthentication. The counter below is static and nothing shown

@@ -511,7 +511,7 @@ namespace TeldaTia
             {
                 // Only ids that match the incoming Norrimex or portal consent id are reported
                 // back. Any other id is cancelled without being echoed in the result.
-                if (ObviRen.CancelSavedCard(ref DataIn, int.Parse(Id), ref DataOut))
+                if (ObviRenWebApi.CancelSavedCard(ref DataIn, int.Parse(Id), ref DataOut))
                 {
                     if (Id == DataIn.ConsentIdNorrimex)
                     {
@@ -548,7 +548,15 @@ namespace TeldaTia
         public void BrowserUpdateThread(object oObject)
         {
             TeldaTiaForm BrowserForm = (TeldaTiaForm)oObject;
-            BrowserUpdateOnce(BrowserForm);
+            // A kiosk serves request after request; the other modes serve one.
+            if (Config.KioskMode)
+            {
+                BrowserUpdateKeepAlive(BrowserForm);
+            }
+            else
+            {
+                BrowserUpdateOnce(BrowserForm);
+            }
         }
 
         /// <summary>
@@ -590,12 +598,12 @@ namespace TeldaTia
                 // mode.
                 if (DataIn.SessionKey.Length == 0 || Config.KioskMode)
                 {
-                    ObviRen.AuthenticateNewSessionKey(ref DataIn, ref DataOut);
+                    ObviRenWebApi.AuthenticateNewSessionKey(ref DataIn, ref DataOut);
                 }
 
                 if (Config.ConsentMode)
                 {
-                    ObviRen webapi = new ObviRen();
+                    ObviRenWebApi webapi = new ObviRenWebApi();
                     CreditCards = new GardaTroCreditCards();
 
                     webapi.GetSavedCreditCardsOnFile(ref DataIn, ref CreditCards, ref DataOut);
@@ -698,12 +706,12 @@ namespace TeldaTia
 
                     if (DataIn.SessionKey.Length == 0 || Config.KioskMode)
                     {
-                        ObviRen.AuthenticateNewSessionKey(ref DataIn, ref DataOut);
+                        ObviRenWebApi.AuthenticateNewSessionKey(ref DataIn, ref DataOut);
                     }
 
                     // This single-card lookup runs for every request, before the mode-specific
                     // saved-card lookup below.
-                    ObviRen.GetSavedCreditCardOnFile(ref DataIn, ref DataOut);
+                    ObviRenWebApi.GetSavedCreditCardOnFile(ref DataIn, ref DataOut);
 
                     // From the second request on, the hidden window is restored and resized and
                     // the config is re-read before the new page is shown.
@@ -713,11 +721,15 @@ namespace TeldaTia
                         ResetClient();
                         ResetWebBrowser();
                         this.Config.Read();
+                        // Each request's first page reports READY or ERROR to its host again.
+                        webBrowser.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(webBrowser_DocumentCompleted_KioskReady);
+                        webBrowser.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(webBrowser_DocumentCompleted_KioskComplete);
+                        webBrowser.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(webBrowser_DocumentCompleted_KioskReady);
                     }
 
                     if (Config.ConsentMode)
                     {
-                        ObviRen webapi = new ObviRen();
+                        ObviRenWebApi webapi = new ObviRenWebApi();
                         CreditCards = new GardaTroCreditCards();
 
                         webapi.GetSavedCreditCardsOnFile(ref DataIn, ref CreditCards, ref DataOut);
@@ -1523,10 +1535,10 @@ namespace TeldaTia
                                  EpResults.TransactionId.Length > 0)
                         {
                             // Get Transaction Detail - For backup purposes only
-                            bool bGetTransactionDetail = ObviRen.GetTransactionDetail(ref DataIn, EpResults.TransactionId, ref DataOut);
+                            bool bGetTransactionDetail = ObviRenWebApi.GetTransactionDetail(ref DataIn, EpResults.TransactionId, ref DataOut);
 
                             // Get Transaction Receipt Detail
-                            bool bGetTransactionReceiptDetail = ObviRen.GetTransactionReceiptDetail(ref DataIn, EpResults.TransactionId, ref DataOut);
+                            bool bGetTransactionReceiptDetail = ObviRenWebApi.GetTransactionReceiptDetail(ref DataIn, EpResults.TransactionId, ref DataOut);
 
                             if (EpResults.TransactionEvent == GardaTroResults.TransactionEvents.TransactionApproved)
                             {

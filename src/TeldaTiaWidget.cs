@@ -36,7 +36,7 @@ namespace TeldaTia
             sEncryptedParameter += "|NA|NA";
             string sTestEncryptedParameter = Cryptography.DES.encryptParameter(sEncryptedParameter);
             // Encrypted Widget Url.
-            string sWidgetUrl = Config.TestMode ? "https://gardatro5.com/NorrimexStaging/default.aspx?" + sTestEncryptedParameter + "&EIndex=102" : "https://gardatro5.com/Norrimex/default.aspx?" + sTestEncryptedParameter + "&EIndex=102";
+            string sWidgetUrl = Config.TestMode ? Config.WidgetHost + "/NorrimexStaging/default.aspx?" + sTestEncryptedParameter + "&EIndex=102" : Config.WidgetHost + "/Norrimex/default.aspx?" + sTestEncryptedParameter + "&EIndex=102";
             // Testing.
             //
             if (Config.TestMode)

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace CustomWebBrowser
+{
+    /// <summary>
+    /// The Form's Web Browser.
+    /// </summary>
+    public class WebBrowserEx : WebBrowser
+    {
+    }
+}
