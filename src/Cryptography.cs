@@ -12,7 +12,7 @@ namespace TeldaTia
     {
         /// <summary>
         /// Pipe Data, With The Key Shared By The Host And TeldaTia. Block data is one whole cipher;
-        /// stream data is written without a final block and is read up to its closing tag.
+        /// stream data is zero-padded to whole blocks and is read up to its closing tag.
         /// </summary>
         public static class AES
         {
