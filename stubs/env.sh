@@ -22,6 +22,7 @@ fi
 mono "$root/stubs/gateway/bin/Debug/net48/TeldaTiaGateway.exe" > "${TMPDIR:-/tmp}/teldatia-gateway.log" 2>&1 &
 gateway_pid=$!
 trap 'kill $gateway_pid 2>/dev/null' EXIT
+trap 'exit 130' INT TERM
 for i in $(seq 100); do
     (exec 3<>/dev/tcp/127.0.0.1/8030) 2>/dev/null && break
     sleep 0.2

@@ -25,6 +25,8 @@ namespace Mono.WebKit
         internal WindowList FrameList;
         internal Panel Host;
         internal bool RenderPending;
+        /// <summary>Frames of the page still loading; the page finishes after them.</summary>
+        internal int PendingFrames;
 
         internal DomWindow(WebBrowser engine, DomWindow parent, HtmlNode frameNode)
         {

@@ -110,16 +110,30 @@ namespace Mono.WebKit
             Render(w);
             LoadCommited?.Invoke(this, new LoadCommitedEventArgs(url));
             ProgressChanged?.Invoke(this, new Mono.WebBrowser.ProgressChangedEventArgs(50, 100));
-            ProgressChanged?.Invoke(this, new Mono.WebBrowser.ProgressChangedEventArgs(0, 100));
-            LoadFinished?.Invoke(this, new LoadFinishedEventArgs(url));
-            foreach (DomWindow frame in w.FrameList)
+            // Like Internet Explorer, a page finishes loading after its frames.
+            List<DomWindow> frames = w.FrameList.Cast<DomWindow>().Where(frame => Attr(frame.FrameNode, "src") != "").ToList();
+            w.PendingFrames = frames.Count;
+            if (frames.Count == 0)
             {
-                if (Attr(frame.FrameNode, "src") != "")
-                {
-                    Navigate(frame, Resolve(url, Attr(frame.FrameNode, "src")));
-                }
+                Finish(w, url);
+            }
+            foreach (DomWindow frame in frames)
+            {
+                Navigate(frame, Resolve(url, Attr(frame.FrameNode, "src")));
             }
             MetaRefresh(w);
+        }
+
+        /// <summary>Ends a window's load, then its parent's once this was the parent's last frame still loading.</summary>
+        void Finish(DomWindow w, string url)
+        {
+            ProgressChanged?.Invoke(this, new Mono.WebBrowser.ProgressChangedEventArgs(0, 100));
+            LoadFinished?.Invoke(this, new LoadFinishedEventArgs(url));
+            DomWindow parent = w.ParentWindow;
+            if (parent != null && parent.Alive && --parent.PendingFrames == 0)
+            {
+                Finish(parent, parent.Doc.Url);
+            }
         }
 
         /// <summary>The page at the address, a server's error page, or a short error page.</summary>
@@ -474,8 +488,9 @@ namespace Mono.WebKit
         public void Go(int index) => throw new NotSupportedException();
         public void Go(int index, bool relative) => throw new NotSupportedException();
         public void Home() => throw new NotSupportedException();
-        public void Reload() => throw new NotSupportedException();
-        public void Reload(ReloadOption option) => throw new NotSupportedException();
+        /// <summary>Mono's WebBrowser reloads when its Enabled changes (a modal box opens): the page is shown again, not fetched again.</summary>
+        public void Reload() => ScheduleRender(TopWindow);
+        public void Reload(ReloadOption option) => Reload();
         public void Stop() => throw new NotSupportedException();
         public bool CanGoBack => throw new NotSupportedException();
         public bool CanGoForward => throw new NotSupportedException();
