@@ -45,36 +45,34 @@ namespace TeldaTia
             return DocumentList;
         }
         /// <summary>
-        /// Text Of Every Page Read.
+        /// Does The Text Of A Page Read Hold This.
         /// </summary>
-        private string PageText()
+        private bool PageHolds(string sText)
         {
-            string sText = "";
             foreach (HtmlDocument Document in Documents())
             {
-                if (Document.Body != null)
+                if (Document.Body != null && (Document.Body.InnerText ?? "").IndexOf(sText) >= 0)
                 {
-                    sText += Document.Body.InnerText + "\n";
+                    return true;
                 }
             }
-            return sText;
+            return false;
         }
         /// <summary>
         /// Does The Page Text Hold The Event Message.
         /// </summary>
         public bool CheckPageForEvent(string sEvent)
         {
-            return PageText().IndexOf(sEvent) >= 0;
+            return PageHolds(sEvent);
         }
         /// <summary>
         /// Mark Each Message The Page Holds Found, Set The Event Flags By Type, And The Error Messages.
         /// </summary>
         public void CheckPageForEvents(ref DomEventCheck DomEvents)
         {
-            string sText = PageText();
             foreach (DomEventCheck.MessageFlag Flag in DomEvents.GetList())
             {
-                if (sText.IndexOf(Flag.Message) < 0)
+                if (!PageHolds(Flag.Message))
                 {
                     continue;
                 }

@@ -43,6 +43,7 @@ namespace TeldaTia.Tests
             UiThread.Start();
             Created.WaitOne();
             Send(sRequest);
+            Assert.True(WaitFor(() => Form.IsHandleCreated), "TeldaTia's window did not open");
         }
 
         private static NamedPipeServerStream NewPipe()
@@ -242,11 +243,13 @@ namespace TeldaTia.Tests
         /// </summary>
         public void Dispose()
         {
-            if (UiThread.IsAlive)
+            if (UiThread.IsAlive && Form.IsHandleCreated)
             {
                 Form.BeginInvoke((MethodInvoker)(() => Form.Close()));
                 UiThread.Join(iWait);
             }
+            // In its own process the window's exit handler ends with it.
+            Application.ApplicationExit -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Form, "OnApplicationExit");
             foreach (string sThread in new[] { "threadBrowserUpdate", "threadPipeMessage" })
             {
                 Thread Worker = Field<Thread>(sThread);

@@ -488,8 +488,9 @@ namespace Mono.WebKit
         public void Go(int index) => throw new NotSupportedException();
         public void Go(int index, bool relative) => throw new NotSupportedException();
         public void Home() => throw new NotSupportedException();
-        /// <summary>Mono's WebBrowser reloads when its Enabled changes (a modal box opens): the page is shown again, not fetched again.</summary>
-        public void Reload() => ScheduleRender(TopWindow);
+        /// <summary>Mono's WebBrowser reloads when its Enabled changes (a modal box opens) and forgets its document until
+        /// the load finishes: the page as it stands finishes loading again, without being fetched again.</summary>
+        public void Reload() => Post(() => LoadFinished?.Invoke(this, new LoadFinishedEventArgs(TopWindow.Doc.Url)));
         public void Reload(ReloadOption option) => Reload();
         public void Stop() => throw new NotSupportedException();
         public bool CanGoBack => throw new NotSupportedException();
