@@ -32,10 +32,11 @@ namespace TeldaTia.Tests
         {
             Config.Read();
             Pipe = NewPipe();
-            ManualResetEvent Created = new ManualResetEvent(false);
+            ManualResetEvent Created = new ManualResetEvent(false), Opened = new ManualResetEvent(false);
             UiThread = new Thread(() =>
             {
                 Form = new TeldaTiaForm();
+                Form.HandleCreated += (sender, e) => Opened.Set();
                 Created.Set();
                 Application.Run(Form);
             });
@@ -43,7 +44,7 @@ namespace TeldaTia.Tests
             UiThread.Start();
             Created.WaitOne();
             Send(sRequest);
-            Assert.True(WaitFor(() => Form.IsHandleCreated), "TeldaTia's window did not open");
+            Assert.True(Opened.WaitOne(iWait), "TeldaTia's window did not open");
         }
 
         private static NamedPipeServerStream NewPipe()
@@ -218,7 +219,8 @@ namespace TeldaTia.Tests
         public static bool Dismiss(string sTitle)
         {
             Form Box = null;
-            if (!WaitFor(() => (Box = OpenForms().FirstOrDefault(f => f.Text == sTitle && !(f is TeldaTiaForm))) != null))
+            // A box is listed before its window exists; it is closed on its own thread once it shows.
+            if (!WaitFor(() => (Box = OpenForms().FirstOrDefault(f => f.Text == sTitle && !(f is TeldaTiaForm) && f.IsHandleCreated && f.Visible)) != null))
             {
                 return false;
             }
@@ -256,6 +258,14 @@ namespace TeldaTia.Tests
                 if (Worker != null)
                 {
                     Worker.Abort();
+                    // A thread ended inside the program's try blocks shows its error box on the way out.
+                    for (int i = 0; i < 20 && !Worker.Join(500); i++)
+                    {
+                        foreach (Form Box in OpenForms().Where(f => !(f is TeldaTiaForm) && f.IsHandleCreated && f.Visible))
+                        {
+                            Box.Invoke((MethodInvoker)(() => Box.Close()));
+                        }
+                    }
                 }
             }
             Pipe.Dispose();
