@@ -31,14 +31,14 @@ namespace TeldaTia
                 DocumentList.Add(Document);
                 try
                 {
-                    HtmlDocument FrameDocument = Document.Window.Frames[sFrameName].Document;
-                    if (FrameDocument != null)
+                    HtmlWindow Frame = Document.Window.Frames[sFrameName];
+                    if (Frame != null && Frame.Document != null)
                     {
-                        DocumentList.Add(FrameDocument);
+                        DocumentList.Add(Frame.Document);
                     }
                 }
                 // No such frame, or a frame from another domain.
-                catch (Exception ex) when (ex is ArgumentException || ex is NullReferenceException || ex is UnauthorizedAccessException)
+                catch (Exception ex) when (ex is ArgumentException || ex is UnauthorizedAccessException)
                 {
                 }
             }
