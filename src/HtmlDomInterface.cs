@@ -45,25 +45,18 @@ namespace TeldaTia
             return DocumentList;
         }
         /// <summary>
-        /// Does The Text Of A Page Read Hold This.
+        /// Does The Text Of A Page Read Hold The Event Message.
         /// </summary>
-        private bool PageHolds(string sText)
+        public bool CheckPageForEvent(string sEvent)
         {
             foreach (HtmlDocument Document in Documents())
             {
-                if (Document.Body != null && (Document.Body.InnerText ?? "").IndexOf(sText) >= 0)
+                if (Document.Body != null && (Document.Body.InnerText ?? "").IndexOf(sEvent) >= 0)
                 {
                     return true;
                 }
             }
             return false;
-        }
-        /// <summary>
-        /// Does The Page Text Hold The Event Message.
-        /// </summary>
-        public bool CheckPageForEvent(string sEvent)
-        {
-            return PageHolds(sEvent);
         }
         /// <summary>
         /// Mark Each Message The Page Holds Found, Set The Event Flags By Type, And The Error Messages.
@@ -72,7 +65,7 @@ namespace TeldaTia
         {
             foreach (DomEventCheck.MessageFlag Flag in DomEvents.GetList())
             {
-                if (!PageHolds(Flag.Message))
+                if (!CheckPageForEvent(Flag.Message))
                 {
                     continue;
                 }

@@ -27,7 +27,7 @@ namespace TeldaTia.Tests
                 Assert.True(TeldaTiaSession.WaitFor(() => !Session.OnUi(() => Session.Form.Visible)));
                 Assert.False(Session.Closed(500));
 
-                Session.SendAgain();
+                Session.Send();
                 Assert.Equal("READY", Session.Status());
                 Assert.True(Session.OnUi(() => Session.Form.Visible));
                 Session.PayWith("4111 1111 1111 1112");

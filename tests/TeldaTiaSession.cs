@@ -52,7 +52,10 @@ namespace TeldaTia.Tests
             return new NamedPipeServerStream("NorrimexTeldaTiaInterface", PipeDirection.InOut, 2, PipeTransmissionMode.Byte, PipeOptions.Asynchronous);
         }
 
-        private void Send(string sRequest)
+        /// <summary>
+        /// Writes the request block; for a kiosk's next request, after ListenAgain.
+        /// </summary>
+        public void Send(string sRequest = Request)
         {
             Assert.True(Pipe.WaitForConnectionAsync().Wait(iWait), "TeldaTia did not connect");
             byte[] Cipher = Config.DataInMode == TeldaTiaConfig.enumDataMode.BlockData ? Cryptography.AES.EncryptBlockDataOut(sRequest) : Cryptography.AES.EncryptStreamDataOut(sRequest);
@@ -70,13 +73,6 @@ namespace TeldaTia.Tests
             Old.Dispose();
         }
 
-        /// <summary>
-        /// Kiosk: the next request, on the new connection.
-        /// </summary>
-        public void SendAgain(string sRequest = Request)
-        {
-            Send(sRequest);
-        }
 
         /// <summary>
         /// Host message (QUIT, LOCK, STOP, PLUG).
