@@ -62,12 +62,13 @@ namespace TeldaTia
             {
                 HttpWebRequest oRequestPost = WebRequest.Create(sRequest) as HttpWebRequest;
                 // Get Response.
-                HttpWebResponse oResponsePost = oRequestPost.GetResponse() as HttpWebResponse;
-                StreamReader oReader = new StreamReader(oResponsePost.GetResponseStream(), Encoding.UTF8);
-                string sResult = oReader.ReadToEnd();
-                oResponsePost.Close();
-                oReader.Close();
-                return sResult;
+                // Response And Reader Are Closed Also When Reading Fails.
+                using (HttpWebResponse oResponsePost = oRequestPost.GetResponse() as HttpWebResponse)
+                using (StreamReader oReader = new StreamReader(oResponsePost.GetResponseStream(), Encoding.UTF8))
+                {
+                    string sResult = oReader.ReadToEnd();
+                    return sResult;
+                }
             }
             catch (Exception ex)
             {

@@ -7,9 +7,9 @@ namespace TeldaTia
     public class ObviRenWebApi
     {                               
         /// <summary>
-        /// A process-wide cap on reauthentication. The counter below is static and nothing shown
-        /// resets it, so after the first reauthentication, later 5050 failures fall through to
-        /// "ERRORED" for the life of the process.
+        /// A cap on reauthentication in a row. A call that the service answers without error, or
+        /// a retry given up, resets the counter, so a key that expires later is replaced again; a
+        /// 5050 on the key just issued falls through to "ERRORED".
         /// </summary>
         const int iReauthenticationMaximum = 1;
         static int iReauthenticationAttempts = 0;
@@ -65,17 +65,20 @@ namespace TeldaTia
                 (DataOut.ApiErrorMessage.ToUpper().Contains("UNAUTHORIZED SESSION KEY")) ||
                 (DataOut.ApiErrorMessage.ToUpper().Contains("UNATHORIZED SESSION KEY")))
             {
-                // With a maximum of 1, each process gets only one retry through
-                // AuthenticateNewSessionKey. The counter is raised before the call, so the nested
-                // ReauthenticateSessionKey inside AuthenticateNewSessionKey cannot loop.
-                if (iReauthenticationAttempts < iReauthenticationMaximum)
+                // With a maximum of 1, a failing call gets only one retry through
+                // AuthenticateNewSessionKey until a call succeeds. The counter is raised atomically
+                // before the call, so the nested ReauthenticateSessionKey inside
+                // AuthenticateNewSessionKey and the retried call cannot loop.
+                if (System.Threading.Interlocked.Increment(ref iReauthenticationAttempts) <= iReauthenticationMaximum)
                 {
-                    iReauthenticationAttempts = ++iReauthenticationAttempts;
                     //reset error code and message
                     DataOut.ApiErrorCode = 0;
                     DataOut.ApiErrorMessage = "";
-                    return AuthenticateNewSessionKey(ref DataIn, ref DataOut);
+                    if (AuthenticateNewSessionKey(ref DataIn, ref DataOut))
+                        return true;
                 }
+                // No retry follows, so the next key that expires gets its own.
+                iReauthenticationAttempts = 0;
             }
             return false;
         }
@@ -109,6 +112,7 @@ namespace TeldaTia
                     DataOut.TransactionResult = "ERRORED";
                     return false; 
                 }
+                iReauthenticationAttempts = 0;
                 
                 DataOut.TransactionResult = "CONSENT";
                 DataOut.TransactionId = RequestResponse.TxID.ToString();
@@ -146,6 +150,7 @@ namespace TeldaTia
                     DataOut.TransactionResult = "ERRORED";
                     return false;
                 }
+                iReauthenticationAttempts = 0;
 
                 DataOut.TransactionResult = "SUCCESS";
                 DataOut.TransactionId = sTransactionId;
@@ -257,6 +262,7 @@ namespace TeldaTia
                     DataOut.TransactionResult = "ERRORED";
                     return false;
                 }
+                iReauthenticationAttempts = 0;
                 DataOut.TransactionResult = "RECEIPT";
                 // ReceiptInfo has a single CardHolder value, so the first and last name both get
                 // the full string. ApprovalCode and EmvApplicationCryptogram are both taken from
@@ -310,6 +316,7 @@ namespace TeldaTia
                     DataOut.TransactionResult = "ERRORED";
                     return false;
                 }
+                iReauthenticationAttempts = 0;
                 DataOut.TransactionResult = "RECEIPT";
                 DataOut.PrintReceiptHtml = DataOut.EmailReceiptHtml = RequestResponse.ReceiptHtml;
                 return true;
@@ -358,6 +365,7 @@ namespace TeldaTia
                     DataOut.TransactionResult = "ERRORED";
                     return false;
                 }
+                iReauthenticationAttempts = 0;
                 // If several consents match, the last one with this merchant wins. If none match,
                 // iConsentId keeps the caller's value and the method still returns true.
                 foreach (api_ConsentAnnual apiCa in RequestResponse.Consents)
@@ -393,6 +401,7 @@ namespace TeldaTia
                     DataOut.TransactionResult = "ERRORED";
                     return false;
                 }
+                iReauthenticationAttempts = 0;
                 DataOut.CardHolderFirstName = RequestResponse.ConsentAnnual.AcctHolderFirstName;
                 DataOut.CardHolderLastName = RequestResponse.ConsentAnnual.AcctHolderLastName;
                 DataOut.CardType = RequestResponse.AccounttHolder.CardType;
@@ -425,6 +434,7 @@ namespace TeldaTia
                     DataOut.TransactionResult = "ERRORED";
                     return false;
                 }
+                iReauthenticationAttempts = 0;
                 // A consent counts as enabled unless the service sends IsEnabled=false. A disabled
                 // consent is reported as DateTime.MinValue. An enabled consent with no CreatedOn
                 // leaves the caller's date unchanged.
@@ -473,6 +483,7 @@ namespace TeldaTia
                     DataOut.TransactionResult = "ERRORED";
                     return false;
                 }
+                iReauthenticationAttempts = 0;
                 return true;
             }
             catch (Exception ex)

@@ -721,6 +721,8 @@ namespace TeldaTia
                         ResetClient();
                         ResetWebBrowser();
                         this.Config.Read();
+                        // This request has no outcome yet, so closing now answers it CANCELED.
+                        bTransactionComplete = false;
                         // Each request's first page reports READY or ERROR to its host again.
                         webBrowser.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(webBrowser_DocumentCompleted_KioskReady);
                         webBrowser.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(webBrowser_DocumentCompleted_KioskComplete);
@@ -841,9 +843,12 @@ namespace TeldaTia
 
                         case TeldaTiaPipe.enumPipeMessage.Stop:
                             // TopMost is cleared so the warning box is not hidden behind this
-                            // always-on-top window.
-                            TopMost = false;
-                            MessageBox.Show(this, "Verifone Middleware Service is not running on your device.", "Verifone Middleware Service Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            // always-on-top window. Both run on the window's own thread.
+                            InvokeIfRequired.InvokeActionIfRequired(this, (MethodInvoker)(() =>
+                            {
+                                TopMost = false;
+                                MessageBox.Show(this, "Verifone Middleware Service is not running on your device.", "Verifone Middleware Service Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            }));
                             // After an approved swipe has reached the receipt page, a missing
                             // service or device no longer closes the window. Until then, it ends
                             // the session.
@@ -855,8 +860,11 @@ namespace TeldaTia
                             break;
 
                         case TeldaTiaPipe.enumPipeMessage.Plug:
-                            TopMost = false;
-                            MessageBox.Show(this, "No credit card swipe machine found connected to your device.", "Credit Card Machine Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            InvokeIfRequired.InvokeActionIfRequired(this, (MethodInvoker)(() =>
+                            {
+                                TopMost = false;
+                                MessageBox.Show(this, "No credit card swipe machine found connected to your device.", "Credit Card Machine Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            }));
                             if (!bSwipeReceipt)
                             {
                                 bConfirm = false;
@@ -888,7 +896,7 @@ namespace TeldaTia
         /// <summary>
         /// WaitOne(0) returns true only if the event is signalled and not yet consumed by the
         /// worker, and it consumes the signal. Only in that case is a CANCELED result written
-        /// before closing.
+        /// here; ApplicationExit answers a result that has no outcome yet.
         /// </summary>
         private void OnApplicationExit(object sender, EventArgs e)
         {
@@ -914,13 +922,33 @@ namespace TeldaTia
         }
 
         /// <summary>
-        /// Runs on the UI thread whichever thread calls it. The pipe is disconnected before Close,
-        /// so a host still reading sees the connection end.
+        /// Runs on the UI thread whichever thread calls it. While the worker still waits for an
+        /// outcome (and no approved payment is on the receipt view), a host that is still there
+        /// gets a CANCELED result. The pipe is disconnected before Close, so a host still reading
+        /// sees the connection end.
         /// </summary>
         public void ApplicationExit()
         {
             InvokeIfRequired.InvokeActionIfRequired(this, (MethodInvoker)(() =>
             {
+                if (this.SwipePipe.Active() && this.SwipePipe.Connected() && !parentProcess.HasExited() && !bTransactionComplete && !bSwipeReceipt)
+                {
+                    DataOut.TransactionResult = "CANCELED";
+
+                    byte[] cipher;
+
+                    if (Config.DataOutMode == TeldaTiaConfig.enumDataMode.BlockData)
+                    {
+                        cipher = Cryptography.AES.EncryptBlockDataOut(DataOut.GenerateXml());
+                    }
+                    else
+                    {
+                        cipher = Cryptography.AES.EncryptStreamDataOut(DataOut.GenerateXml());
+                    }
+
+                    this.SwipePipe.WriteBlockDataOut(cipher);
+                }
+
                 this.SwipePipe.Disconnect();
                 this.Close();
             }));

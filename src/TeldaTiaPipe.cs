@@ -157,9 +157,9 @@ namespace TeldaTia
                 {
                     // Flush.
                     SwipePipeClient.Flush();
-                    // Close.
-                    SwipePipeClient.Close();
                 }
+                // Close, Also When The Server Has Broken The Pipe.
+                SwipePipeClient.Close();
             }
             catch (Exception ex)
             {
@@ -270,18 +270,34 @@ namespace TeldaTia
             {
                 // Read Data Length.
                 byte[] LengthBytes = new byte[4];
-                SwipePipeClient.Read(LengthBytes, 0, 4);
+                ReadFully(LengthBytes, 4);
                 // Create Data Buffer.
                 int iLength = BitConverter.ToInt32(LengthBytes, 0);
                 SwipePipeDataIn = new byte[iLength];
                 // Read Block.
-                SwipePipeClient.Read(SwipePipeDataIn, 0, iLength);
+                ReadFully(SwipePipeDataIn, iLength);
                 return SwipePipeDataIn;
             }
             catch (Exception ex)
             {
                 MessageBox.Show("Pipe Read Block Data In Exception:\n" + ex.Message);
+                // No Partial Block Is Returned As Data.
+                SwipePipeDataIn = new byte[0];
                 return SwipePipeDataIn;
+            }
+        }
+        /// <summary>
+        /// Read Exactly iLength Bytes; One Pipe Read May Deliver Fewer.
+        /// </summary>
+        private void ReadFully(byte[] Buffer, int iLength)
+        {
+            for (int iRead = 0, iCount; iRead < iLength; iRead += iCount)
+            {
+                iCount = SwipePipeClient.Read(Buffer, iRead, iLength - iRead);
+                if (iCount <= 0)
+                {
+                    throw new EndOfStreamException("Pipe closed after " + iRead + " of " + iLength + " bytes.");
+                }
             }
         }
         /// <summary>
@@ -293,6 +309,7 @@ namespace TeldaTia
             {
                 SwipePipeWriter = new StreamWriter(SwipePipeClient);
                 SwipePipeWriter.Write(sDataOut);
+                SwipePipeWriter.Flush();
             }
             catch (Exception ex)
             {

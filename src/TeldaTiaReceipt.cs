@@ -48,7 +48,7 @@ namespace TeldaTia
             sHTML += "</head>";
             sHTML += "<body>";
             sHTML += "Thank you for your payment.<br/>";
-            sHTML += "Amount: " + DataOut.GetAmountPaid() + "<br/>";
+            sHTML += "Amount: " + WebUtility.HtmlEncode(DataOut.GetAmountPaid()) + "<br/>";
             sHTML += "</body>";
             sHTML += "</html>";
             // Testing.
@@ -69,11 +69,11 @@ namespace TeldaTia
             double dScaleFactor = 0.6;
             // Format Receipt.
             string sHTML = "<!DOCTYPE html><html><head><style>";
-            sHTML += "table#table1 { width: 80%; margin-left: 10%; margin-right: 10%; border-spacing: 2px} td { text-align: left; }";
+            sHTML += "table#table { width: 80%; margin-left: 10%; margin-right: 10%; border-spacing: 2px} td { text-align: left; }";
             sHTML += "h1, h2, h3, h4, h5, h6 { line-height: 1px; margin-top:20px; margin-bottom:5px; }";
-            if (bEmbedB64Signature && signaturePanel.SignatureBase64.Length > 0)
+            if (signaturePanel.SignatureBase64.Length > 0)
             {
-                // Set Size For Embedded Base 64 Image.
+                // Set Size For Embedded Base 64 Image Or Attachment Image.
                 sHTML += "div.image { width: auto; height: auto; margin-left: 20%; margin-right: 20%; }";
             }
             else if (bEmbedB64Signature || signaturePanel.SignatureBase64.Length <= 0)
@@ -99,35 +99,35 @@ namespace TeldaTia
             // Merchant Information.
             //
             sHTML += "<div class=\"scale\" id = \"merchant\" align = \"center\">";
-            sHTML += "<label><h2>" + DataOut.MerchantName + "</h2></label><br/>";
-            sHTML += "<label>" + DataOut.MerchantAddress + "</label><br/>";
-            sHTML += "<label>" + DataOut.MerchantCity + ", " + DataOut.MerchantState + " " + DataOut.MerchantZip + "</label><br/>";
-            sHTML += "<label>" + DataOut.MerchantPhone + "</label><br/>";
-            sHTML += "<label>Merchant Terminal ID: " + DataIn.MerchantId + "</label><br/>";
+            sHTML += "<label><h2>" + WebUtility.HtmlEncode(DataOut.MerchantName) + "</h2></label><br/>";
+            sHTML += "<label>" + WebUtility.HtmlEncode(DataOut.MerchantAddress) + "</label><br/>";
+            sHTML += "<label>" + WebUtility.HtmlEncode(DataOut.MerchantCity) + ", " + WebUtility.HtmlEncode(DataOut.MerchantState) + " " + WebUtility.HtmlEncode(DataOut.MerchantZip) + "</label><br/>";
+            sHTML += "<label>" + WebUtility.HtmlEncode(DataOut.MerchantPhone) + "</label><br/>";
+            sHTML += "<label>Merchant Terminal ID: " + WebUtility.HtmlEncode(DataIn.MerchantId) + "</label><br/>";
             sHTML += "</div><br/>";
             // Customer Information.
             //
             sHTML += "<div class=\"scale\" id = \"customer\" align = \"center\">";
             sHTML += "<table id=\"table\">";
-            sHTML += "<tr><td>Transaction Date:</td><td><label>" + DataOut.TransactionDate + "</label></td></tr>";
-            sHTML += "<tr><td>Total:</td><td><label>" + DataOut.GetAmountPaid() + "</label></td></tr>";
-            sHTML += "<tr><td>Card Type:</td><td><label>" + DataOut.GetCardTypeFull() + "</label></td></tr>";
-            sHTML += "<tr><td>Patient Name:</td><td><label>" + DataIn.LastName + ", " + DataIn.FirstName + "</label></td></tr>";
-            sHTML += "<tr><td>Cardholder Name:</td><td><label>" + DataOut.CardHolderLastName + "</label></td></tr>";
-            sHTML += "<tr><td>Card Number:</td><td><label>" + DataOut.CardNumber + "</label></td></tr>";
-            sHTML += "<tr><td>Transaction Code:</td><td><label>" + DataOut.TransactionCode + "</label></td></tr>";
-            sHTML += "<tr><td>Approval Code:</td><td><label>" + DataOut.ApprovalCode + "</label></td></tr>";
+            sHTML += "<tr><td>Transaction Date:</td><td><label>" + WebUtility.HtmlEncode(DataOut.TransactionDate) + "</label></td></tr>";
+            sHTML += "<tr><td>Total:</td><td><label>" + WebUtility.HtmlEncode(DataOut.GetAmountPaid()) + "</label></td></tr>";
+            sHTML += "<tr><td>Card Type:</td><td><label>" + WebUtility.HtmlEncode(DataOut.GetCardTypeFull()) + "</label></td></tr>";
+            sHTML += "<tr><td>Patient Name:</td><td><label>" + WebUtility.HtmlEncode(DataIn.LastName) + ", " + WebUtility.HtmlEncode(DataIn.FirstName) + "</label></td></tr>";
+            sHTML += "<tr><td>Cardholder Name:</td><td><label>" + WebUtility.HtmlEncode(DataOut.CardHolderLastName) + "</label></td></tr>";
+            sHTML += "<tr><td>Card Number:</td><td><label>" + WebUtility.HtmlEncode(DataOut.CardNumber) + "</label></td></tr>";
+            sHTML += "<tr><td>Transaction Code:</td><td><label>" + WebUtility.HtmlEncode(DataOut.TransactionCode) + "</label></td></tr>";
+            sHTML += "<tr><td>Approval Code:</td><td><label>" + WebUtility.HtmlEncode(DataOut.ApprovalCode) + "</label></td></tr>";
             sHTML += "</table>";
             sHTML += "</div><br/>";
             // EMV Data (PITA!!!)
             //
             sHTML += "<div class=\"emv\" id = \"emv\" align = \"center\">";
             sHTML += "<table id=\"tableEMV\">";
-            sHTML += "<tr><td>AID:</td><td><label>" + DataOut.EmvApplicationIdentifier + "</label></td></tr>";
-            sHTML += "<tr><td>TVR:</td><td><label>" + DataOut.EmvTerminalVerificaiton + "</label></td></tr>";
-            sHTML += "<tr><td>TSI:</td><td><label>" + DataOut.EmvTerminalStatusIndicator + "</label></td></tr>";
-            sHTML += "<tr><td>AC :</td><td><label>" + DataOut.EmvApplicationCryptogram + "</label></td></tr>";
-            sHTML += "<tr><td>ARC:</td><td><label>" + DataOut.EmvAuthorizationResponseCode + "</label></td></tr>";
+            sHTML += "<tr><td>AID:</td><td><label>" + WebUtility.HtmlEncode(DataOut.EmvApplicationIdentifier) + "</label></td></tr>";
+            sHTML += "<tr><td>TVR:</td><td><label>" + WebUtility.HtmlEncode(DataOut.EmvTerminalVerificaiton) + "</label></td></tr>";
+            sHTML += "<tr><td>TSI:</td><td><label>" + WebUtility.HtmlEncode(DataOut.EmvTerminalStatusIndicator) + "</label></td></tr>";
+            sHTML += "<tr><td>AC :</td><td><label>" + WebUtility.HtmlEncode(DataOut.EmvApplicationCryptogram) + "</label></td></tr>";
+            sHTML += "<tr><td>ARC:</td><td><label>" + WebUtility.HtmlEncode(DataOut.EmvAuthorizationResponseCode) + "</label></td></tr>";
             sHTML += "</table>";
             // Signature B64 Image (Clover, Verifone, Ingenico, Agilis).
             //
@@ -138,6 +138,8 @@ namespace TeldaTia
                 sHTML += "<span style=\"\">Signature: </span>";
                 sHTML += "<img alt=\"Signature\" style=\"vertical-align:text-bottom;border-bottom:1px solid black;\" src=\"data:image/jpeg;base64," + signaturePanel.SignatureBase64 + "\" width=\"" + (275D * dScaleFactor).ToString() + "\" height=\"" + (100D * dScaleFactor).ToString() + "\"/>";
                 sHTML += "</td></tr></table>";
+                sHTML += "</div>";
+                sHTML += "</div>";
             }
             // Signature Attachment Content Id (PAX Consent).
             //
@@ -148,6 +150,7 @@ namespace TeldaTia
                 sHTML += "<span style=\"\">Signature: </span>";
                 sHTML += "<img alt=\"Signature\" style=\"vertical-align:text-bottom;border-bottom:1px solid black;\" src=\"cid:Signature\" width=\"" + (165D).ToString() + "\" height=\"" + (100D * dScaleFactor).ToString() + "\"/>";
                 sHTML += "</td></tr></table>";
+                sHTML += "</div>";
                 sHTML += "</div>";
             }
             else

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Net;
 
 namespace TeldaTia
 {
@@ -114,7 +115,7 @@ namespace TeldaTia
                 {
                     sHTML += "<span id=\"saved-credit-card-type-span\" style=\"font-family:Segoe UI; font-size:12pt; padding-left:25px; font-weight: bold;\">" + iIndex.ToString() + ". Saved From Portal</span></br>";
                 }
-                sHTML += "<div id=\"saved-credit-card-check_div\" align=\"left\" padding-left:25px;\">";
+                sHTML += "<div id=\"saved-credit-card-check_div\" align=\"left\" style=\"padding-left:25px;\">";
                 if (entry.Norrimex)
                 {
                     sHTML += "<input style=\"margin-left:5%;\" type=\"checkbox\" name=\"Norrimex\" id=\"" + entry.ConsentId.ToString() + "\" value=\"" + entry.ConsentId.ToString() + "\">";
@@ -123,7 +124,7 @@ namespace TeldaTia
                 {
                     sHTML += "<input style=\"margin-left:5%;\" type=\"checkbox\" name=\"Portal\" id=\"" + entry.ConsentId.ToString() + "\" value=\"" + entry.ConsentId.ToString() + "\">";
                 }
-                sHTML += "<span id=\"saved-credit-card-info-span\" style=\"font-family:Segoe UI; font-size:12pt; margin-left:5%;\">" + entry.FirstName + " " + entry.LastName + " - " + entry.CardType + " Ending in " + entry.CardNumber + "</span></br></br>";
+                sHTML += "<span id=\"saved-credit-card-info-span\" style=\"font-family:Segoe UI; font-size:12pt; margin-left:5%;\">" + WebUtility.HtmlEncode(entry.FirstName) + " " + WebUtility.HtmlEncode(entry.LastName) + " - " + WebUtility.HtmlEncode(entry.CardType) + " Ending in " + WebUtility.HtmlEncode(entry.CardNumber) + "</span></br></br>";
                 sHTML += "</div>";
                 sHTML += "</div>";
                 iIndex++;

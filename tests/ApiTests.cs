@@ -72,9 +72,9 @@ namespace TeldaTia.Tests
         }
 
         [Fact]
-        public void AnUnauthorizedKeyIsReplacedOnceInTheProcessLife()
+        public void AnUnauthorizedKeyIsReplacedEachTimeItExpires()
         {
-            // As in a new TeldaTia process: other tests here may have used the one retry.
+            // As in a new TeldaTia process.
             typeof(ObviRenWebApi).GetField("iReauthenticationAttempts", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0);
             GardaTroDataOut DataOut = new GardaTroDataOut();
             GardaTroDataIn DataIn = new GardaTroDataIn();
@@ -87,9 +87,17 @@ namespace TeldaTia.Tests
             Assert.Equal(5002, iConsentId);
 
             DataIn.SessionKey = "not-issued";
+            Assert.True(ObviRenWebApi.QuerySavedConsentOnFile(ref DataIn, ref iConsentId, ref DataOut));
+            Assert.Equal(32, DataIn.SessionKey.Length);
+
+            // A reauthentication that fails leaves the next expired key its own.
+            DataIn.Token = "wrong-token";
+            DataIn.SessionKey = "not-issued";
             Assert.False(ObviRenWebApi.QuerySavedConsentOnFile(ref DataIn, ref iConsentId, ref DataOut));
-            Assert.Equal(5050, DataOut.ApiErrorCode);
             Assert.Equal("ERRORED", DataOut.TransactionResult);
+            DataIn.Token = "demo-token-1001";
+            DataIn.SessionKey = "not-issued";
+            Assert.True(ObviRenWebApi.QuerySavedConsentOnFile(ref DataIn, ref iConsentId, ref DataOut));
         }
 
         [Fact]

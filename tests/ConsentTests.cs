@@ -86,7 +86,7 @@ namespace TeldaTia.Tests
         }
 
         [Fact]
-        public void CancelClosesTheWindowWithNoResult()
+        public void CancelClosesTheWindowAnsweringCanceled()
         {
             using (ConsentMode())
             using (TeldaTiaSession Session = new TeldaTiaSession())
@@ -95,8 +95,21 @@ namespace TeldaTia.Tests
                 Session.Press("buttonCancel_Click");
 
                 Assert.True(Session.Closed());
-                Assert.Null(Session.Result());
+                Assert.Equal("CANCELED", (string)Session.Result().Element("TransactionResult"));
             }
+        }
+
+        [Fact]
+        public void ASavedCardsNameWithMarkupCharactersIsShownAsText()
+        {
+            TeldaTiaConfig Config = new TeldaTiaConfig();
+            Config.Read();
+            GardaTroCreditCards CreditCards = new GardaTroCreditCards();
+            CreditCards.AddCard(new GardaTroCreditCards.CreditCard { ConsentId = 5001, FirstName = "Jane", LastName = "Doe & Smith <Estate>", CardType = "Visa", CardNumber = "1111", Norrimex = true });
+
+            string sPage = TeldaTiaWidget.GenerateSavedCreditCard(Config, new GardaTroDataIn(), CreditCards);
+
+            Assert.Contains("Jane Doe &amp; Smith &lt;Estate&gt; - Visa Ending in 1111", sPage);
         }
 
         [Fact]

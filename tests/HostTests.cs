@@ -1,8 +1,13 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Pipes;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace TeldaTia.Tests
@@ -23,7 +28,7 @@ namespace TeldaTia.Tests
         [Theory]
         [InlineData("QUIT")]
         [InlineData("LOCK")]
-        public void QuitAndLockUnlockTheCardReaderAndClose(string sMessage)
+        public void QuitAndLockUnlockTheCardReaderAndCloseAnsweringCanceled(string sMessage)
         {
             using (TeldaTiaSession Session = new TeldaTiaSession())
             {
@@ -33,7 +38,7 @@ namespace TeldaTia.Tests
                 Session.Message(sMessage);
 
                 Assert.True(Session.Closed());
-                Assert.Null(Session.Result());
+                Assert.Equal("CANCELED", (string)Session.Result().Element("TransactionResult"));
                 Assert.DoesNotContain("Locked", Reader("10"));
             }
         }
@@ -41,7 +46,7 @@ namespace TeldaTia.Tests
         [Theory]
         [InlineData("PLUG", "Credit Card Machine Not Found")]
         [InlineData("STOP", "Verifone Middleware Service Not Found")]
-        public void StopAndPlugWarnAndThenClose(string sMessage, string sWarning)
+        public void StopAndPlugWarnOnTheWindowsThreadAndThenCloseAnsweringCanceled(string sMessage, string sWarning)
         {
             using (TeldaTiaSession Session = new TeldaTiaSession())
             {
@@ -49,9 +54,39 @@ namespace TeldaTia.Tests
 
                 Session.Message(sMessage);
 
+                Form Box = null;
+                Assert.True(TeldaTiaSession.WaitFor(() => (Box = TeldaTiaSession.OpenForms().FirstOrDefault(f => f.Text == sWarning && f.IsHandleCreated)) != null));
+                Assert.False(Session.OnUi(() => Box.InvokeRequired));
                 Assert.True(TeldaTiaSession.Dismiss(sWarning));
                 Assert.True(Session.Closed());
-                Assert.Null(Session.Result());
+                Assert.Equal("CANCELED", (string)Session.Result().Element("TransactionResult"));
+            }
+        }
+
+        [Fact]
+        public void ABlockThatComesInPiecesIsReadWholeAndAStreamReplyReachesTheHost()
+        {
+            using (NamedPipeServerStream Host = new NamedPipeServerStream("NorrimexTeldaTiaInterface", PipeDirection.InOut, 2, PipeTransmissionMode.Byte, PipeOptions.Asynchronous))
+            {
+                TeldaTiaPipe Pipe = new TeldaTiaPipe();
+                Task<bool> Connected = Task.Run(() => Pipe.Connect(false));
+                Assert.True(Host.WaitForConnectionAsync().Wait(5000));
+                Assert.True(Connected.Result);
+
+                byte[] Block = System.Text.Encoding.UTF8.GetBytes(TeldaTiaSession.Request);
+                Host.Write(BitConverter.GetBytes(Block.Length), 0, 4);
+                Host.Write(Block, 0, 100);
+                Task<byte[]> Read = Task.Run(() => Pipe.ReadBlockDataIn());
+                Thread.Sleep(300);
+                Host.Write(Block, 100, Block.Length - 100);
+                Assert.Equal(Block, Read.Result);
+
+                Pipe.WriteStreamDataOut("READY");
+                byte[] Reply = new byte[5];
+                Task<int> Replied = Host.ReadAsync(Reply, 0, 5);
+                Assert.True(Replied.Wait(5000));
+                Assert.Equal("READY", System.Text.Encoding.UTF8.GetString(Reply, 0, Replied.Result));
+                Pipe.Disconnect();
             }
         }
 

@@ -33,9 +33,17 @@ namespace TeldaTia.Tests
                 Session.PayWith("4111 1111 1111 1112");
 
                 Result = Session.Result();
+                Session.ListenAgain();
                 Assert.Equal("DECLINED", (string)Result.Element("TransactionResult"));
                 Assert.Equal("1112", (string)Result.Element("CardNumber"));
                 Assert.NotEqual("", (string)Result.Element("WidgetErrorMessage"));
+
+                // A later request that is still open when the host quits is answered too.
+                Session.Send();
+                Assert.Equal("READY", Session.Status());
+                Session.Message("QUIT");
+                Assert.True(Session.Closed());
+                Assert.Equal("CANCELED", (string)Session.Result().Element("TransactionResult"));
             }
         }
 

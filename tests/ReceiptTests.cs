@@ -64,6 +64,22 @@ namespace TeldaTia.Tests
         }
 
         [Fact]
+        public void MarkupCharactersInTheMerchantAndPatientNamesAreShownAsText()
+        {
+            TeldaTiaConfig Config = new TeldaTiaConfig();
+            Config.Read();
+            GardaTroDataIn DataIn = new GardaTroDataIn();
+            DataIn.ProcessXml(TeldaTiaSession.Request.Replace("<LastName>Doe", "<LastName>Doe &amp; Smith"));
+            GardaTroDataOut DataOut = new GardaTroDataOut();
+            DataOut.MerchantName = "Smith & Jones <Dental>";
+
+            string sReceipt = new TeldaTiaReceipt(Config, DataIn, DataOut, new SignaturePanel()).GenerateHtmlReceipt(true, false);
+
+            Assert.Contains("<h2>Smith &amp; Jones &lt;Dental&gt;</h2>", sReceipt);
+            Assert.Contains("Doe &amp; Smith, Jane", sReceipt);
+        }
+
+        [Fact]
         public void ASignatureClearedAndSignedAgainIsOnThePrintedReceipt()
         {
             using (TeldaTiaSession Session = ReceiptView())

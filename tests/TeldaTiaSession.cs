@@ -224,7 +224,7 @@ namespace TeldaTia.Tests
             return true;
         }
 
-        private static Form[] OpenForms()
+        public static Form[] OpenForms()
         {
             try
             {
