@@ -175,7 +175,7 @@ namespace TeldaTia
             // Docked to fill the form, so the Location and Size set here take effect only once a
             // later layout call sets Dock back to None.
             webBrowser.Dock = DockStyle.Fill;
-            webBrowser.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            webBrowser.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             webBrowser.Location = new System.Drawing.Point(iClientBrowserOriginX, iClientBrowserOriginY);
             webBrowser.Name = "webBrowser";
             webBrowser.Size = new System.Drawing.Size(iClientBrowserWidth, iClientBrowserHeight);
@@ -443,8 +443,6 @@ namespace TeldaTia
         /// </summary>
         private void buttonEmailCancel_Click(object sender, EventArgs e)
         {
-            TeldaTiaReceipt receipt = new TeldaTiaReceipt(Config, DataIn, DataOut, signaturePanel);
-
             // Clear email receipt address
             DataOut.MerchReceiptHtml = "";
             DataOut.EmailReceiptAddress = "";
@@ -844,11 +842,11 @@ namespace TeldaTia
                         case TeldaTiaPipe.enumPipeMessage.Stop:
                             // TopMost is cleared so the warning box is not hidden behind this
                             // always-on-top window. Both run on the window's own thread.
-                            InvokeIfRequired.InvokeActionIfRequired(this, (MethodInvoker)(() =>
+                            InvokeIfRequired.InvokeActionIfRequired(this, () =>
                             {
                                 TopMost = false;
                                 MessageBox.Show(this, "Verifone Middleware Service is not running on your device.", "Verifone Middleware Service Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            }));
+                            });
                             // After an approved swipe has reached the receipt page, a missing
                             // service or device no longer closes the window. Until then, it ends
                             // the session.
@@ -860,11 +858,11 @@ namespace TeldaTia
                             break;
 
                         case TeldaTiaPipe.enumPipeMessage.Plug:
-                            InvokeIfRequired.InvokeActionIfRequired(this, (MethodInvoker)(() =>
+                            InvokeIfRequired.InvokeActionIfRequired(this, () =>
                             {
                                 TopMost = false;
                                 MessageBox.Show(this, "No credit card swipe machine found connected to your device.", "Credit Card Machine Not Found", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                            }));
+                            });
                             if (!bSwipeReceipt)
                             {
                                 bConfirm = false;
@@ -929,7 +927,7 @@ namespace TeldaTia
         /// </summary>
         public void ApplicationExit()
         {
-            InvokeIfRequired.InvokeActionIfRequired(this, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(this, () =>
             {
                 if (this.SwipePipe.Active() && this.SwipePipe.Connected() && !parentProcess.HasExited() && !bTransactionComplete && !bSwipeReceipt)
                 {
@@ -951,7 +949,7 @@ namespace TeldaTia
 
                 this.SwipePipe.Disconnect();
                 this.Close();
-            }));
+            });
         }
 
         /// <summary>
@@ -960,24 +958,24 @@ namespace TeldaTia
         /// </summary>
         public void ActivateForm()
         {
-            InvokeIfRequired.InvokeActionIfRequired(this, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(this, () =>
             {
                 this.WindowState = FormWindowState.Normal;
                 this.TopMost = true;
                 this.Show();
                 this.BringToFront();
                 this.Activate();
-            }));
+            });
         }
 
         public void DeactivateForm()
         {
-            InvokeIfRequired.InvokeActionIfRequired(this, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(this, () =>
             {
                 WindowState = FormWindowState.Minimized;
                 TopMost = false;
                 this.Hide();
-            }));
+            });
         }
 
         /// <summary>
@@ -986,18 +984,18 @@ namespace TeldaTia
         /// </summary>
         public void ShowGardaTroWidget(GardaTroDataIn DataIn)
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             {
                 webBrowser.DocumentText = TeldaTiaWidget.GenerateWidget(Config, DataIn);
-            }));
+            });
         }
 
         public void ShowSavedCreditCard(GardaTroDataIn DataIn)
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             {
                 webBrowser.DocumentText = TeldaTiaWidget.GenerateSavedCreditCard(Config, DataIn, CreditCards);
-            }));
+            });
         }
 
         /// <summary>
@@ -1006,7 +1004,7 @@ namespace TeldaTia
         /// </summary>
         public void ResetClient()
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             {
                 // Default browser size on reopen
                 if (Config.SwipeMode)
@@ -1026,12 +1024,12 @@ namespace TeldaTia
                 }
               
                 ClientSize = new System.Drawing.Size(iClientFormWidth, iClientFormHeight);
-            }));
+            });
         }
 
         public void ResetWebBrowser()
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             {
                 // Default browser size on reopen
                 if (Config.SwipeMode)
@@ -1069,7 +1067,7 @@ namespace TeldaTia
                 webBrowser.ResumeLayout();
                 webBrowser.Visible = true;
 
-            }));
+            });
         }
 
         /// <summary>
@@ -1078,7 +1076,7 @@ namespace TeldaTia
         /// </summary>
         public void RemoveExitButton()
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             {
                 if (this.Controls.Contains(buttonExit))
                 {
@@ -1086,7 +1084,7 @@ namespace TeldaTia
                     buttonExit.Click -= new EventHandler(buttonExit_Click);
                     buttonExit.Dispose();
                 }
-            }));
+            });
         }
 
         /// <summary>
@@ -1096,7 +1094,7 @@ namespace TeldaTia
         /// </summary>
         public void SetBrowserRedirect()
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             {
                 iClientFormHeight = 250;
                 iClientFormWidth = 320;
@@ -1111,13 +1109,13 @@ namespace TeldaTia
 
                 // Centred using the same arithmetic as in CreateFormLayout. For example, 1920 -
                 // 320 = 1600, half is 800, plus the screen X.
-                this.Left = ((parentScreen.Width() - 320) / 2) + parentScreen.X();
-                this.Top = ((parentScreen.Height() - 250) / 2) + parentScreen.Y();
+                this.Left = ((parentScreen.Width() - iClientFormWidth) / 2) + parentScreen.X();
+                this.Top = ((parentScreen.Height() - iClientFormHeight) / 2) + parentScreen.Y();
 
-                ClientSize = new System.Drawing.Size(320, 250);
+                ClientSize = new System.Drawing.Size(iClientFormWidth, iClientFormHeight);
 
                 webBrowser.Location = new System.Drawing.Point(0, 0);
-                webBrowser.Size = new System.Drawing.Size(320, 250);
+                webBrowser.Size = new System.Drawing.Size(iClientBrowserWidth, iClientBrowserHeight);
                 webBrowser.Dock = DockStyle.None;
                 webBrowser.ScrollBarsEnabled = false;
 
@@ -1126,12 +1124,12 @@ namespace TeldaTia
                 this.Visible = true;
                 webBrowser.Visible = true;
 
-            }));
+            });
         }
 
         public void SetBrowserSavedCreditCard()
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             {
                 iClientFormHeight = 290;
                 iClientFormWidth = 525;
@@ -1146,13 +1144,13 @@ namespace TeldaTia
                 webBrowser.SuspendLayout();
                 this.SuspendLayout();
 
-                this.Left = ((parentScreen.Width() - 525) / 2) + parentScreen.X();
-                this.Top = ((parentScreen.Height() - 290) / 2) + parentScreen.Y();
+                this.Left = ((parentScreen.Width() - iClientFormWidth) / 2) + parentScreen.X();
+                this.Top = ((parentScreen.Height() - iClientFormHeight) / 2) + parentScreen.Y();
 
-                ClientSize = new System.Drawing.Size(525, 290);
+                ClientSize = new System.Drawing.Size(iClientFormWidth, iClientFormHeight);
 
                 webBrowser.Location = new System.Drawing.Point(0, 0);
-                webBrowser.Size = new System.Drawing.Size(525, 240);
+                webBrowser.Size = new System.Drawing.Size(iClientBrowserWidth, iClientBrowserHeight);
                 webBrowser.Dock = DockStyle.None;
                 webBrowser.ScrollBarsEnabled = false;
 
@@ -1165,7 +1163,7 @@ namespace TeldaTia
                 this.Visible = true;
                 webBrowser.Visible = true;
 
-            }));
+            });
         }
 
         /// <summary>
@@ -1174,7 +1172,7 @@ namespace TeldaTia
         /// </summary>
         public void SetBrowserEnterCreditCard()
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             {
                 iClientFormHeight = 290;
                 iClientFormWidth = 525;
@@ -1187,13 +1185,13 @@ namespace TeldaTia
                 webBrowser.SuspendLayout();
                 this.SuspendLayout();
 
-                this.Left = ((parentScreen.Width() - 525) / 2) + parentScreen.X();
-                this.Top = ((parentScreen.Height() - 290) / 2) + parentScreen.Y();
+                this.Left = ((parentScreen.Width() - iClientFormWidth) / 2) + parentScreen.X();
+                this.Top = ((parentScreen.Height() - iClientFormHeight) / 2) + parentScreen.Y();
 
-                ClientSize = new System.Drawing.Size(525, 290);
+                ClientSize = new System.Drawing.Size(iClientFormWidth, iClientFormHeight);
 
                 webBrowser.Location = new System.Drawing.Point(0, 0);
-                webBrowser.Size = new System.Drawing.Size(525, 290);
+                webBrowser.Size = new System.Drawing.Size(iClientBrowserWidth, iClientBrowserHeight);
                 webBrowser.Dock = DockStyle.None;
                 webBrowser.ScrollBarsEnabled = false;
 
@@ -1206,7 +1204,7 @@ namespace TeldaTia
                 webBrowser.ResumeLayout();
                 this.Visible = true;
                 webBrowser.Visible = true;
-            }));
+            });
         }
 
         /// <summary>
@@ -1215,7 +1213,7 @@ namespace TeldaTia
         /// </summary>
         public void SetBrowserSessionExpired()
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             {
                 iClientFormHeight = 135;
                 iClientFormWidth = 350;
@@ -1228,13 +1226,13 @@ namespace TeldaTia
                 webBrowser.SuspendLayout();
                 this.SuspendLayout();
 
-                this.Left = ((parentScreen.Width() - 350) / 2) + parentScreen.X();
-                this.Top = ((parentScreen.Height() - 135) / 2) + parentScreen.Y();
+                this.Left = ((parentScreen.Width() - iClientFormWidth) / 2) + parentScreen.X();
+                this.Top = ((parentScreen.Height() - iClientFormHeight) / 2) + parentScreen.Y();
 
-                ClientSize = new System.Drawing.Size(350, 135);
+                ClientSize = new System.Drawing.Size(iClientFormWidth, iClientFormHeight);
 
                 webBrowser.Location = new System.Drawing.Point(0, 0);
-                webBrowser.Size = new System.Drawing.Size(350, 85);
+                webBrowser.Size = new System.Drawing.Size(iClientBrowserWidth, iClientBrowserHeight);
                 webBrowser.Dock = DockStyle.None;
                 webBrowser.ScrollBarsEnabled = false;
 
@@ -1266,7 +1264,7 @@ namespace TeldaTia
                 this.Visible = true;
                 webBrowser.Visible = true;
 
-            }));
+            });
         }
 
         /// <summary>
@@ -1275,7 +1273,7 @@ namespace TeldaTia
         /// </summary>
         public void SetBrowserDisplayReceipt(GardaTroDataIn DataIn, GardaTroDataOut DataOut)
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             {
                 iClientFormHeight = 600;
                 iClientFormWidth = 600;
@@ -1288,13 +1286,13 @@ namespace TeldaTia
                 webBrowser.SuspendLayout();
                 this.SuspendLayout();
 
-                this.Left = ((parentScreen.Width() - 600) / 2) + parentScreen.X();
-                this.Top = ((parentScreen.Height() - 600) / 2) + parentScreen.Y();
+                this.Left = ((parentScreen.Width() - iClientFormWidth) / 2) + parentScreen.X();
+                this.Top = ((parentScreen.Height() - iClientFormHeight) / 2) + parentScreen.Y();
 
-                ClientSize = new System.Drawing.Size(600, 600);
+                ClientSize = new System.Drawing.Size(iClientFormWidth, iClientFormHeight);
 
                 webBrowser.Location = new System.Drawing.Point(0, 0);
-                webBrowser.Size = new System.Drawing.Size(600, 550);
+                webBrowser.Size = new System.Drawing.Size(iClientBrowserWidth, iClientBrowserHeight);
                 webBrowser.Dock = DockStyle.None;
 
                 // The receipt is built from the DataIn and DataOut passed in, and it includes the
@@ -1312,7 +1310,7 @@ namespace TeldaTia
                 this.Visible = true;
                 webBrowser.Visible = true;
 
-            }));
+            });
         }
 
         /// <summary>
@@ -1321,7 +1319,7 @@ namespace TeldaTia
         /// </summary>
         public void AutoResizeBrowser()
         {
-            InvokeIfRequired.InvokeActionIfRequired(webBrowser, (MethodInvoker)(() =>
+            InvokeIfRequired.InvokeActionIfRequired(webBrowser, () =>
             { 
                 iClientFormHeight = webBrowser.Document.Window.Size.Height;
                 iClientFormWidth = webBrowser.Document.Window.Size.Width;
@@ -1349,7 +1347,7 @@ namespace TeldaTia
                 this.Visible = true;
                 webBrowser.Visible = true;
 
-            }));
+            });
         }
 
         /// <summary>
@@ -1419,7 +1417,7 @@ namespace TeldaTia
             // Replaces the receipt buttons with the signature pad and its Clear and Done buttons.
             // The layout is refreshed before Activate so the pad is on screen when it starts
             // capturing.
-            signaturePanel.InvokeIfRequired((MethodInvoker)(() =>
+            signaturePanel.InvokeIfRequired(() =>
             {
                 this.SuspendLayout();
                 this.Controls.Remove(buttonSign);
@@ -1434,22 +1432,22 @@ namespace TeldaTia
                 this.Refresh();
                 signaturePanel.Activate();
                 signaturePanel.Visible = true;
-            }));
+            });
         }
 
         public void SignatureClear()
         {
-            signaturePanel.InvokeIfRequired((MethodInvoker)(() =>
+            signaturePanel.InvokeIfRequired(() =>
             {
                 this.SuspendLayout();
                 signaturePanel.Clear();
                 this.ResumeLayout();
-            }));
+            });
         }
 
         public void SignatureDone()
         {
-            signaturePanel.InvokeIfRequired((MethodInvoker)(() =>
+            signaturePanel.InvokeIfRequired(() =>
             {
                 // The signature is saved before the pad is removed, so the receipt generated next
                 // can include it.
@@ -1462,7 +1460,7 @@ namespace TeldaTia
                 this.ResumeLayout();
 
                 signaturePanel.Visible = false;
-            }));
+            });
         }
 
         private void webBrowser_KeyDown(object sender, PreviewKeyDownEventArgs e)
@@ -1574,7 +1572,7 @@ namespace TeldaTia
                             }
 
                             // If payment can go through
-                            if (bGetTransactionDetail && bGetTransactionReceiptDetail != false)
+                            if (bGetTransactionDetail && bGetTransactionReceiptDetail)
                             {
                                 // From here on, pipe Stop and Plug warnings no longer close the
                                 // window, because payment has been taken.
@@ -1815,8 +1813,7 @@ namespace TeldaTia
                 if (bErrorBadSessionKey || bErrorGenericInvalid || bErrorCannotObtainSettings || bErrorCouldNotBuildRequestUri)
                 {
                     // Write error to pipe to confirm cradle message pipe or null
-                    string sStatus = "ERROR";
-                    SwipePipe.WriteBlockMessageOut(System.Text.Encoding.UTF8.GetBytes(sStatus));
+                    SwipePipe.WriteBlockMessageOut(System.Text.Encoding.UTF8.GetBytes("ERROR"));
 
                     DataOut.TransactionResult = "FAILURE";
                     DataOut.WidgetErrorMessage = errorMessage;
@@ -1829,8 +1826,7 @@ namespace TeldaTia
                 else
                 {
                     // Write Ready to pipe to confirm cradle message pipe or null
-                    string sStatus = "READY";
-                    SwipePipe.WriteBlockMessageOut(System.Text.Encoding.UTF8.GetBytes(sStatus));
+                    SwipePipe.WriteBlockMessageOut(System.Text.Encoding.UTF8.GetBytes("READY"));
                 }
 
                 webBrowser.DocumentCompleted -= new WebBrowserDocumentCompletedEventHandler(webBrowser_DocumentCompleted_KioskReady);
