@@ -19,8 +19,7 @@ namespace TeldaTia
             try
             {
                 ObviRen.CardProcAPI cardProcAPI = new ObviRen.CardProcAPI();
-                ObviRen.api_AuthResponse RequestResponse = new ObviRen.api_AuthResponse();
-                RequestResponse = cardProcAPI.Authenticate(DataIn.AccountCode.Trim(), DataIn.Token.Trim());
+                ObviRen.api_AuthResponse RequestResponse = cardProcAPI.Authenticate(DataIn.AccountCode.Trim(), DataIn.Token.Trim());
                 DataOut.AddWebApiUriCall("Authenticate:" + cardProcAPI.Url);
                 if (RequestResponse == null)
                     return false;
@@ -88,7 +87,6 @@ namespace TeldaTia
             try
             {
                 ObviRen.CardProcAPI cardProcAPI = new ObviRen.CardProcAPI();
-                ObviRen.api_CCSaleResponse RequestResponse = new ObviRen.api_CCSaleResponse();
                 Int32 iConsentId = Int32.Parse(sConsentId);
                 // Leading signs and exponents are rejected. Parsing uses the current culture, so
                 // "$1,234.50" parses as 1234.50 under en-US. A bad string throws, and the
@@ -97,7 +95,7 @@ namespace TeldaTia
                                                           System.Globalization.NumberStyles.AllowThousands | System.Globalization.NumberStyles.AllowCurrencySymbol);
                 // The session key is trimmed here but not in the other calls, which pass
                 // DataIn.SessionKey as it is.
-                RequestResponse = cardProcAPI.ConsentAnnual_ProcPayment(DataIn.SessionKey.Trim(), iConsentId, true, decAmount, true);
+                ObviRen.api_CCSaleResponse RequestResponse = cardProcAPI.ConsentAnnual_ProcPayment(DataIn.SessionKey.Trim(), iConsentId, true, decAmount, true);
                 DataOut.AddWebApiUriCall("ConsentAnnual_ProcPayment:" + cardProcAPI.Url);
                 if (RequestResponse == null)
                     return false;
@@ -135,9 +133,8 @@ namespace TeldaTia
             try
             {
                 ObviRen.CardProcAPI cardProcAPI = new ObviRen.CardProcAPI();
-                ObviRen.api_TransactionFullDetailResponse RequestResponse = new ObviRen.api_TransactionFullDetailResponse();
                 Int32 iTransactionId = Int32.Parse(sTransactionId);
-                RequestResponse = cardProcAPI.Transaction_FullDetail(DataIn.SessionKey, iTransactionId, true);
+                ObviRen.api_TransactionFullDetailResponse RequestResponse = cardProcAPI.Transaction_FullDetail(DataIn.SessionKey, iTransactionId, true);
                 DataOut.AddWebApiUriCall("Transaction_FullDetail:" + cardProcAPI.Url);
                 if (RequestResponse == null)
                     return false;
@@ -247,9 +244,8 @@ namespace TeldaTia
             try
             {
                 ObviRen.CardProcAPI cardProcAPI = new ObviRen.CardProcAPI();
-                ObviRen.api_ReceiptDetail_QueryResponse RequestResponse = new ObviRen.api_ReceiptDetail_QueryResponse();
                 Int32 iTransactionId = Int32.Parse(sTransactionId);
-                RequestResponse = cardProcAPI.ReceiptDetail_Query(DataIn.SessionKey, iTransactionId, true);
+                ObviRen.api_ReceiptDetail_QueryResponse RequestResponse = cardProcAPI.ReceiptDetail_Query(DataIn.SessionKey, iTransactionId, true);
                 DataOut.AddWebApiUriCall("ReceiptDetail_Query:" + cardProcAPI.Url);
                 if (RequestResponse == null)
                     return false;
@@ -299,11 +295,10 @@ namespace TeldaTia
             try
             {
                 ObviRen.CardProcAPI cardProcAPI = new ObviRen.CardProcAPI();
-                ObviRen.api_ReceiptQryResponse RequestResponse = new ObviRen.api_ReceiptQryResponse();
                 Int32 iTransactionId = Int32.Parse(sTransactionId);
                 // The fixed numeric arguments are passed through to ReceiptGenerate unchanged. The
                 // print and email HTML receive the same generated receipt.
-                RequestResponse = cardProcAPI.ReceiptGenerate(DataIn.SessionKey, iTransactionId, true, 1, true, 2, true);
+                ObviRen.api_ReceiptQryResponse RequestResponse = cardProcAPI.ReceiptGenerate(DataIn.SessionKey, iTransactionId, true, 1, true, 2, true);
                 DataOut.AddWebApiUriCall("ReceiptGenerate:" + cardProcAPI.Url);
                 if (RequestResponse == null)
                     return false;
@@ -333,7 +328,6 @@ namespace TeldaTia
             try
             {
                 ObviRen.CardProcAPI cardProcAPI = new ObviRen.CardProcAPI();
-                ObviRen.api_ConsentAnnualQryResponse RequestResponse = new ObviRen.api_ConsentAnnualQryResponse();
                 // The predicate compares consent start and end dates against today's date,
                 // formatted as a short date in the current culture.
                 System.String CurDate = DateTime.Today.ToShortDateString();
@@ -352,7 +346,7 @@ namespace TeldaTia
                                        + "')&&(C>='"
                                        + CurDate 
                                        + "'))";
-                RequestResponse = cardProcAPI.ConsentAnnual_Query(DataIn.SessionKey, Predicate);
+                ObviRen.api_ConsentAnnualQryResponse RequestResponse = cardProcAPI.ConsentAnnual_Query(DataIn.SessionKey, Predicate);
                 DataOut.AddWebApiUriCall("ConsentAnnual_Query:" + cardProcAPI.Url);
                 if (RequestResponse == null)
                     return false;
@@ -387,8 +381,7 @@ namespace TeldaTia
             try
             {
                 ObviRen.CardProcAPI cardProcAPI = new ObviRen.CardProcAPI();
-                ObviRen.api_ConsentAnnualFullDetailResponse RequestResponse = new ObviRen.api_ConsentAnnualFullDetailResponse();
-                RequestResponse = cardProcAPI.ConsentAnnual_FullDetail(DataIn.SessionKey, iConsentId, true);
+                ObviRen.api_ConsentAnnualFullDetailResponse RequestResponse = cardProcAPI.ConsentAnnual_FullDetail(DataIn.SessionKey, iConsentId, true);
                 DataOut.AddWebApiUriCall("ConsentAnnual_FullDetail:" + cardProcAPI.Url);
                 if (RequestResponse == null)
                     return false;
@@ -420,8 +413,7 @@ namespace TeldaTia
             try
             {
                 ObviRen.CardProcAPI cardProcAPI = new ObviRen.CardProcAPI();
-                ObviRen.api_ConsentAnnualFullDetailResponse RequestResponse = new ObviRen.api_ConsentAnnualFullDetailResponse();
-                RequestResponse = cardProcAPI.ConsentAnnual_FullDetail(DataIn.SessionKey, iConsentId, true);
+                ObviRen.api_ConsentAnnualFullDetailResponse RequestResponse = cardProcAPI.ConsentAnnual_FullDetail(DataIn.SessionKey, iConsentId, true);
                 DataOut.AddWebApiUriCall("ConsentAnnual_FullDetail:" + cardProcAPI.Url);
                 if (RequestResponse == null)
                     return false;
@@ -465,8 +457,7 @@ namespace TeldaTia
             try
             {
                 ObviRen.CardProcAPI cardProcAPI = new ObviRen.CardProcAPI();
-                ObviRen.api_ConsentAnnualCancelResponse RequestResponse = new ObviRen.api_ConsentAnnualCancelResponse();
-                RequestResponse = cardProcAPI.ConsentAnnual_Cancel(DataIn.SessionKey, iConsentId, true);
+                ObviRen.api_ConsentAnnualCancelResponse RequestResponse = cardProcAPI.ConsentAnnual_Cancel(DataIn.SessionKey, iConsentId, true);
                 DataOut.AddWebApiUriCall("ConsentAnnual_Cancel:" + cardProcAPI.Url);
                 if (RequestResponse == null)
                     return false;
@@ -506,12 +497,10 @@ namespace TeldaTia
             // unusable.
             if (DataIn.ConsentIdNorrimex.Length > 0 || DataIn.ConsentIdPortal.Length > 0)
             {                                
-                DateTime dtConsentCreated;
-                dtConsentCreated = new DateTime();
+                DateTime dtConsentCreated = new DateTime();
                 if (DataIn.ConsentIdNorrimex.Length > 0)
                     GetSavedCardTimeStamp(ref DataIn, Int32.Parse(DataIn.ConsentIdNorrimex), ref dtConsentCreated, ref DataOut);          
-                DateTime dtConsentPortalCreated;
-                dtConsentPortalCreated = new DateTime();
+                DateTime dtConsentPortalCreated = new DateTime();
                 if (DataIn.ConsentIdPortal.Length > 0)
                     GetSavedCardTimeStamp(ref DataIn, Int32.Parse(DataIn.ConsentIdPortal), ref dtConsentPortalCreated, ref DataOut); 
 
@@ -557,8 +546,7 @@ namespace TeldaTia
         {
             if (iConsentId > 0)
             {
-                DateTime dtConsentCreated;
-                dtConsentCreated = new DateTime();
+                DateTime dtConsentCreated = new DateTime();
                 GetSavedCardTimeStamp(ref DataIn, iConsentId, ref dtConsentCreated, ref DataOut);
                 // Only enabled consents whose timestamp lookup succeeded are added. A card can
                 // carry both the Norrimex and the Portal flags when the two IDs are equal, and
