@@ -66,8 +66,7 @@ namespace TeldaTia
                 using (HttpWebResponse oResponsePost = oRequestPost.GetResponse() as HttpWebResponse)
                 using (StreamReader oReader = new StreamReader(oResponsePost.GetResponseStream(), Encoding.UTF8))
                 {
-                    string sResult = oReader.ReadToEnd();
-                    return sResult;
+                    return oReader.ReadToEnd();
                 }
             }
             catch (Exception ex)

@@ -11,33 +11,33 @@ namespace TeldaTia
         public static string GenerateWidget(TeldaTiaConfig Config, GardaTroDataIn DataIn)
         {
             // Encrypt GardaTro Parameters.
-            string sEncryptedParameter = "?key=" + DataIn.SessionKey + "&inputs=MERCHID|" + DataIn.MerchantId + "|REFID|" + DataIn.RefId;
-            sEncryptedParameter += "|FIRSTNAME|" + DataIn.FirstName + "|LASTNAME|" + DataIn.LastName;
-            sEncryptedParameter += "|AMOUNT|" + DataIn.Amount + "|ZIP|" + DataIn.ZipCode;
-            sEncryptedParameter += "|CITY|" + DataIn.City + "|ADDRESS1|" + DataIn.Address1;
-            sEncryptedParameter += "|ADDRESS2|" + DataIn.Address2 + "|STATE|" + DataIn.State;
+            string sParameter = "?key=" + DataIn.SessionKey + "&inputs=MERCHID|" + DataIn.MerchantId + "|REFID|" + DataIn.RefId;
+            sParameter += "|FIRSTNAME|" + DataIn.FirstName + "|LASTNAME|" + DataIn.LastName;
+            sParameter += "|AMOUNT|" + DataIn.Amount + "|ZIP|" + DataIn.ZipCode;
+            sParameter += "|CITY|" + DataIn.City + "|ADDRESS1|" + DataIn.Address1;
+            sParameter += "|ADDRESS2|" + DataIn.Address2 + "|STATE|" + DataIn.State;
             // Swipe Mode Only.
             if (Config.SwipeMode)
             {
-                sEncryptedParameter += "|WTYPE|" + (Config.ManualMode ? "MPNVM" : "MPN2");
-                sEncryptedParameter += "|REDIRECT|" + (Config.TestMode ? "https://www.staging-portal.example/gardatro/TransactionRedirect.php" : "https://www.portal.example/gardatro/TransactionRedirect.php");
+                sParameter += "|WTYPE|" + (Config.ManualMode ? "MPNVM" : "MPN2");
+                sParameter += "|REDIRECT|" + (Config.TestMode ? "https://www.staging-portal.example/gardatro/TransactionRedirect.php" : "https://www.portal.example/gardatro/TransactionRedirect.php");
             }
             // Consent Mode Only.
             if (Config.ConsentMode)
             {
-                sEncryptedParameter += "|WTYPE|MCS";
-                sEncryptedParameter += "|REDIRECT|" + (Config.TestMode ? "https://www.staging-portal.example/gardatro/ConsentRedirect.php" : "https://www.portal.example/gardatro/ConsentRedirect.php");
+                sParameter += "|WTYPE|MCS";
+                sParameter += "|REDIRECT|" + (Config.TestMode ? "https://www.staging-portal.example/gardatro/ConsentRedirect.php" : "https://www.portal.example/gardatro/ConsentRedirect.php");
             }
             // Kiosk Mode Only.
             if (Config.KioskMode)
             {
-                sEncryptedParameter += "|WTYPE|MPNEMV";
-                sEncryptedParameter += "|REDIRECT|" + (Config.TestMode ? "https://www.staging-portal.example/gardatro/TransactionRedirect.php" : "https://www.portal.example/gardatro/TransactionRedirect.php");
+                sParameter += "|WTYPE|MPNEMV";
+                sParameter += "|REDIRECT|" + (Config.TestMode ? "https://www.staging-portal.example/gardatro/TransactionRedirect.php" : "https://www.portal.example/gardatro/TransactionRedirect.php");
             }
-            sEncryptedParameter += "|NA|NA";
-            string sTestEncryptedParameter = Cryptography.DES.encryptParameter(sEncryptedParameter);
+            sParameter += "|NA|NA";
+            string sEncryptedParameter = Cryptography.DES.encryptParameter(sParameter);
             // Encrypted Widget Url.
-            string sWidgetUrl = Config.TestMode ? Config.WidgetHost + "/NorrimexStaging/default.aspx?" + sTestEncryptedParameter + "&EIndex=102" : Config.WidgetHost + "/Norrimex/default.aspx?" + sTestEncryptedParameter + "&EIndex=102";
+            string sWidgetUrl = Config.TestMode ? Config.WidgetHost + "/NorrimexStaging/default.aspx?" + sEncryptedParameter + "&EIndex=102" : Config.WidgetHost + "/Norrimex/default.aspx?" + sEncryptedParameter + "&EIndex=102";
             // Testing.
             //
             if (Config.TestMode)
@@ -76,15 +76,13 @@ namespace TeldaTia
             sHtmlWrapper += "<iframe name=\"GardaTroFrame\" id=\"GardaTroFrame\" src=\"" + sWidgetUrl + "\" scrolling=\"no\"  width=\"100%\" seamless style=\"height:100vh; border-style:none;\"></iframe>";
             sHtmlWrapper += "</body>";
             sHtmlWrapper += "</html>";
-            // Assemble Wrapped Html Page.
-            string sRetVal = sHtmlWrapper;
             // Testing.
             //
             if (Config.TestMode)
             {
-                File.WriteAllText(@"C:\norrimex\GardaTro\html.html", sRetVal);
+                File.WriteAllText(@"C:\norrimex\GardaTro\html.html", sHtmlWrapper);
             }
-            return sRetVal;
+            return sHtmlWrapper;
         }
         /// <summary>
         /// Build Saved Credit Card List Html...
