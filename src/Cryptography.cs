@@ -66,7 +66,7 @@ namespace TeldaTia
             /// </summary>
             private static readonly Dictionary<int, byte[]> Keys = new Dictionary<int, byte[]>
             {
-                { 102, FromHex("a8717bdcc3227cabe65438502514546b") }
+                { iParameterKeyIndex, FromHex("a8717bdcc3227cabe65438502514546b") }
             };
 
             public static string encryptParameter(string sParameter)

@@ -190,9 +190,9 @@ namespace TeldaTia
                 // Byte Buffer.
                 Byte[] SwipePipeBytes = new Byte[4];
                 // Outs.
-                UInt32 sd1 = 0u, avail = 0u, remain = 0u;
+                UInt32 read = 0u, avail = 0u, remain = 0u;
                 // Send Peak.
-                if (NativeWin32.PeekNamedPipe(SwipePipeClient.SafePipeHandle, SwipePipeBytes, 4u, ref sd1, ref avail, ref remain))
+                if (NativeWin32.PeekNamedPipe(SwipePipeClient.SafePipeHandle, SwipePipeBytes, 4u, ref read, ref avail, ref remain))
                 {
                     // If data available, something happened... go and process it.
                     string sMessage = System.Text.Encoding.UTF8.GetString(SwipePipeBytes, 0, SwipePipeBytes.Length);
@@ -222,9 +222,9 @@ namespace TeldaTia
                 // Byte Buffer.
                 Byte[] SwipePipeBytes = new Byte[4];
                 // Outs.
-                UInt32 sd1 = 0u, avail = 0u, remain = 0u;
+                UInt32 read = 0u, avail = 0u, remain = 0u;
                 // Send Peak.
-                if (NativeWin32.PeekNamedPipe(SwipePipeClient.SafePipeHandle, SwipePipeBytes, 4u, ref sd1, ref avail, ref remain))
+                if (NativeWin32.PeekNamedPipe(SwipePipeClient.SafePipeHandle, SwipePipeBytes, 4u, ref read, ref avail, ref remain))
                 {
                     // If data available, read it.
                     string sMessage = System.Text.Encoding.UTF8.GetString(SwipePipeBytes, 0, SwipePipeBytes.Length);
