@@ -209,7 +209,7 @@ namespace TeldaTia
             }
 
             //
-            // Form1
+            // TeldaTiaForm
             //
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
